@@ -1,0 +1,709 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace TalreTro
+{
+	public partial class frmConfigurator : Form
+	{
+		/// <summary>
+		/// Splits the GSM port text on "-" and assigns its five fields in order: baud rate,
+		/// character size, parity, stop bits, flow control. For example "9600-8-N-1-none" fills all
+		/// five. Text with fewer than five parts throws IndexOutOfRangeException on the first
+		/// missing index, and any parts past the fifth are ignored.
+		/// </summary>
+		private void extractGSMComParameters(TalreTro.Connector c)
+		{
+			string[] array = this.txtGSMPortParams.Text.Split(new string[]
+			{
+				"-"
+			}, StringSplitOptions.None);
+			c.baudRate = array[0];
+			c.characterSize = array[1];
+			c.parity = array[2];
+			c.stopBits = array[3];
+			c.flowControl = array[4];
+		}
+		
+		private void btnInputsRemove_Click(object sender, EventArgs e)
+		{
+			this.ActionRemoveInput();
+		}
+		
+		private void mnuItemInputsRemove_Click(object sender, EventArgs e)
+		{
+			this.ActionRemoveInput();
+		}
+		
+		private void ActionRemoveInput()
+		{
+			string text = this.treeInputs.SelectedNode.Text;
+			if (Common.Question(this._ResourceManager.GetString("DeleteInputWarning", this._cul).Replace("{0}", text), this._ResourceManager.GetString("DeleteInputWarningTitle", this._cul), this._ResourceManager.GetString("YesString", this._cul), this._ResourceManager.GetString("NoString", this._cul), MessageBoxIcon.Question))
+			{
+				this._cfg.removeConnector(text);
+				this.refreshInputsList(this._cfg);
+				this.bringToFrontInputs(this.pnlInputsNone);
+				ToolStripMenuItem addItem = this.mnuItemInputsAdd;
+				bool flag;
+				this.btnInputsAdd.Enabled = (flag = true);
+				addItem.Visible = flag;
+				ToolStripMenuItem removeItem = this.mnuItemInputsRemove;
+				this.btnInputsRemove.Enabled = (flag = false);
+				removeItem.Visible = flag;
+				this.onConfigChange();
+			}
+		}
+		
+		private void txtInputName_TextChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				TextBox textBox = (TextBox)sender;
+				string text = textBox.Text;
+				string text2 = (string)textBox.Tag;
+				// Tag holds the name the connector is stored under in the hashtable. A null Tag
+				// means no connector is bound to this box, so nothing is renamed.
+				if (!(text == text2) && text2 != null)
+				{
+					// Non-ASCII characters are stripped before the name is used as a key. The
+					// stripped value is the one stored, shown and compared.
+					text = Common.TextFormatAsciiOnly(text);
+					Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+					// Setting Text below raises TextChanged again. The flag makes that nested call
+					// return at once, so the rename is not handled twice.
+					this._bInputsNodeChanging = true;
+					if (connectorsHashTable.ContainsKey(text))
+					{
+						// The new name would collide with another connector's key, so the box goes
+						// back to the previous name and nothing changes.
+						textBox.Text = text2;
+					}
+					else
+					{
+						if (connectorsHashTable.ContainsKey(text2))
+						{
+							TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text2];
+							connector.newName = text;
+							connector.node.Text = text;
+							textBox.Tag = text;
+							textBox.Text = text;
+							// The key is re-added under the new name, because the hashtable is
+							// keyed by name and lookups from the other handlers use the name box
+							// text.
+							connectorsHashTable.Remove(text2);
+							connectorsHashTable.Add(text, connector);
+							this.onConfigChange();
+						}
+						else
+						{
+							MessageBox.Show("Key " + text2 + " not found!", "Internal error");
+						}
+					}
+					this._bInputsNodeChanging = false;
+				}
+			}
+		}
+		
+		private void cmbTCPIPDevices_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setDeviceType(sender, this.txtTCPIPName.Text);
+			}
+		}
+		
+		private void cmbUDPDevices_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setDeviceType(sender, this.txtUDPName.Text);
+			}
+		}
+		
+		private void setDeviceType(object sender, string key)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				// This "if" is not joined to the else-if chain below it. For "ActiveGuard" the
+				// device is set to "ag", then the chain is still evaluated. No branch of the chain
+				// matches "ActiveGuard", so "ag" stays.
+				if (((ComboBox)sender).Text == "ActiveGuard")
+				{
+					connector.device = "ag";
+				}
+				if (((ComboBox)sender).Text == "ActiveTrack")
+				{
+					connector.device = "at";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("PX"))
+				{
+					connector.device = "px";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("CPX") || ((ComboBox)sender).Text.StartsWith("GD"))
+				{
+					connector.device = "cp";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("LX"))
+				{
+					connector.device = "lx";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("SDX"))
+				{
+					connector.device = "sd";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("FPX"))
+				{
+					connector.device = "fp";
+				}
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void nudTCPIPPort_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setPort((int)this.nudTCPIPPort.Value, this.txtTCPIPName.Text);
+			}
+		}
+		
+		private void nudUDPPort_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setPort((int)this.nudUDPPort.Value, this.txtUDPName.Text);
+			}
+		}
+
+		private void nudSMSCPort_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setPort((int)this.nudSMSCPort.Value, this.txtSMSCName.Text);
+			}
+		}
+
+		private void setPort(int value, string key)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				connector.port = value.ToString();
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void cmbTCPIPVirtualDeviceType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceType(sender, this.txtTCPIPName.Text, (int)this.nudTCPIPVirtualDeviceSN.Value);
+			}
+		}
+		
+		private void cmbUDPVirtualDeviceType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceType(sender, this.txtUDPName.Text, (int)this.nudUDPVirtualDeviceSN.Value);
+			}
+		}
+		
+		private void cmbGSMVirtualDeviceType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceType(sender, this.txtGSMName.Text, (int)this.nudGSMVirtualDeviceSN.Value);
+			}
+		}
+		
+		private void cmbSMSCVirtualDeviceType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceType(sender, this.txtSMSCName.Text, (int)this.nudSMSCVirtualDeviceSN.Value);
+			}
+		}
+		
+		private void setVirtualDeviceType(object sender, string key, int sn)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				// Stores the serial number from the numeric box together with the type, so both
+				// values stay in step whichever control changed.
+				connector.virtualDevice = sn.ToString();
+				if (((ComboBox)sender).Text == "ActiveGuard")
+				{
+					connector.virtualDeviceType = "ag";
+				}
+				else if (((ComboBox)sender).Text == "ActiveTrack")
+				{
+					connector.virtualDeviceType = "at";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("PX"))
+				{
+					connector.virtualDeviceType = "px";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("LX"))
+				{
+					connector.virtualDeviceType = "lx";
+				}
+				else if (((ComboBox)sender).Text.StartsWith("FP"))
+				{
+					connector.virtualDeviceType = "lx";
+				}
+				else
+				{
+					connector.virtualDeviceType = "";
+				}
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void chkTCPIPKeepAlive_CheckedChanged(object sender, EventArgs e)
+		{
+			// Enabling the keep-alive box follows the check box on every change, even while a node
+			// is being loaded, so the controls stay consistent with what is shown.
+			this.nudTCPIPKeepAlive.Enabled = this.chkTCPIPKeepAlive.Checked;
+			if (!this._bInputsNodeChanging)
+			{
+				// Both the period value and its enabled flag are written each time. A connector
+				// therefore never ends up holding one without the other.
+				this.setTCPKeepAlive((int)this.nudTCPIPKeepAlive.Value, this.txtTCPIPName.Text);
+				this.setTCPKeepAliveSet(this.chkTCPIPKeepAlive.Checked, this.txtTCPIPName.Text);
+			}
+		}
+		
+		private void nudTCPIPKeepAlive_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setTCPKeepAlive((int)this.nudTCPIPKeepAlive.Value, this.txtTCPIPName.Text);
+				this.setTCPKeepAliveSet(this.chkTCPIPKeepAlive.Checked, this.txtTCPIPName.Text);
+			}
+		}
+		
+		private void setTCPKeepAlive(int value, string key)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				connector.TCPKeepAlive = value.ToString();
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void setTCPKeepAliveSet(bool value, string key)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				connector.TcpKeepAlivePeriodSet = value;
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void nudTCPIPVirtualDeviceSN_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceSN((int)this.nudTCPIPVirtualDeviceSN.Value, this.txtTCPIPName.Text, this.cmbTCPIPVirtualDeviceType);
+			}
+		}
+		
+		private void nudUDPVirtualDeviceSN_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceSN((int)this.nudUDPVirtualDeviceSN.Value, this.txtUDPName.Text, this.cmbUDPVirtualDeviceType);
+			}
+		}
+		
+		private void nudGSMVirtualDeviceSN_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceSN((int)this.nudGSMVirtualDeviceSN.Value, this.txtGSMName.Text, this.cmbGSMVirtualDeviceType);
+			}
+		}
+		
+		private void nudSMSCVirtualDeviceSN_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				this.setVirtualDeviceSN((int)this.nudSMSCVirtualDeviceSN.Value, this.txtSMSCName.Text, this.cmbSMSCVirtualDeviceType);
+			}
+		}
+		
+		private void nudSMSCVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			// The type combo is enabled only while the serial number box has text and a value of 0
+			// or more. This is evaluated on both KeyPress and KeyUp so typing is reflected at
+			// once.
+			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudSMSCVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
+		{
+			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudUDPVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudUDPVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
+		{
+			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudTCPIPVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudTCPIPVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
+		{
+			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudGSMVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void nudGSMVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
+		{
+			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1m);
+		}
+		
+		private void setVirtualDeviceSN(int value, string key, ComboBox cmb)
+		{
+			Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+			if (connectorsHashTable.ContainsKey(key))
+			{
+				TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
+				connector.virtualDevice = value.ToString();
+				// The type combo is enabled only in the configured mode and for a non-negative
+				// serial number.
+				cmb.Enabled = (this.rbtConfigured.Checked && value >= 0);
+				this.onConfigChange();
+			}
+			else
+			{
+				MessageBox.Show("Key " + key + " not found!", "Internal error");
+			}
+		}
+		
+		private void cmbGSMPort_TextChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+				string text = this.txtGSMName.Text;
+				if (connectorsHashTable.ContainsKey(text))
+				{
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					connector.port = this.cmbGSMPort.Text;
+					this.onConfigChange();
+				}
+				else
+				{
+					MessageBox.Show("Key " + text + " not found!", "Internal error");
+				}
+			}
+		}
+		
+		private void txtGSMPortParams_TextChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+				string text = this.txtGSMName.Text;
+				if (connectorsHashTable.ContainsKey(text))
+				{
+					TalreTro.Connector c = (TalreTro.Connector)connectorsHashTable[text];
+					this.extractGSMComParameters(c);
+					this.onConfigChange();
+				}
+				else
+				{
+					MessageBox.Show("Key " + text + " not found!", "Internal error");
+				}
+			}
+		}
+		
+		private void txtGSMPin_TextChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+				string text = this.txtGSMName.Text;
+				// The flag is raised before the Text is rewritten. The rewrite re-enters this
+				// handler, and without the flag the handler would recurse.
+				this._bInputsNodeChanging = true;
+				// Only digits are kept, and the cleaned text is what gets stored as the PIN.
+				this.txtGSMPin.Text = Common.TextFormatDigits(this.txtGSMPin.Text);
+				if (connectorsHashTable.ContainsKey(text))
+				{
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					connector.pin = this.txtGSMPin.Text;
+					this.onConfigChange();
+				}
+				else
+				{
+					MessageBox.Show("Key " + text + " not found!", "Internal error");
+				}
+				this._bInputsNodeChanging = false;
+			}
+		}
+		
+		private void txtGSMPrefix_TextChanged(object sender, EventArgs e)
+		{
+			if (!this._bInputsNodeChanging)
+			{
+				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
+				string text = this.txtGSMName.Text;
+				this._bInputsNodeChanging = true;
+				// The prefix is normalised through TextFormatPhone before it is stored. The same
+				// flag guards against re-entry here as well.
+				this.txtGSMPrefix.Text = Common.TextFormatPhone(this.txtGSMPrefix.Text);
+				if (connectorsHashTable.ContainsKey(text))
+				{
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					connector.prefix = this.txtGSMPrefix.Text;
+					this.onConfigChange();
+				}
+				else
+				{
+					MessageBox.Show("Key " + text + " not found!", "Internal error");
+				}
+				this._bInputsNodeChanging = false;
+			}
+		}
+		
+		/// <summary>
+		/// Panels are stacked. All panels except p are disabled, so a hidden panel cannot receive
+		/// input, then p is enabled and raised on top.
+		/// </summary>
+		private void bringToFrontOutputs(Panel p)
+		{
+			if (this.pnlOutputsNone != p)
+			{
+				this.pnlOutputsNone.Enabled = false;
+			}
+			if (this.pnlALTCPUDP != p)
+			{
+				this.pnlALTCPUDP.Enabled = false;
+			}
+			if (this.pnlALRS232 != p)
+			{
+				this.pnlALRS232.Enabled = false;
+			}
+			if (this.pnlALDB != p)
+			{
+				this.pnlALDB.Enabled = false;
+			}
+			if (this.pnlGroup != p)
+			{
+				this.pnlGroup.Enabled = false;
+			}
+			if (this.pnlGroupAL != p)
+			{
+				this.pnlGroupAL.Enabled = false;
+			}
+			if (this.pnlALAuth != p)
+			{
+				this.pnlALAuth.Enabled = false;
+			}
+			p.Enabled = true;
+			p.BringToFront();
+		}
+		
+		/// <summary>
+		/// The tree layout is fixed. Node 0 has three children for TCP/UDP, RS232 and DB analysers,
+		/// and node 1 holds the groups. Analysers with any other protocol get no node, but
+		/// restoreNodeFont is still called for them.
+		/// </summary>
+		private void refreshOutputsList(TalreTro cfg)
+		{
+			this.treeOutputs.Nodes[0].Nodes[0].Nodes.Clear();
+			this.treeOutputs.Nodes[0].Nodes[1].Nodes.Clear();
+			this.treeOutputs.Nodes[0].Nodes[2].Nodes.Clear();
+			this.treeOutputs.Nodes[1].Nodes.Clear();
+			Hashtable analysersHashTable = cfg.getAnalysersHashTable();
+			ArrayList arrayList = new ArrayList();
+			arrayList.AddRange(analysersHashTable.Values);
+			// Sort relies on Analyser and Group implementing IComparable, so the tree order is
+			// deterministic.
+			arrayList.Sort();
+			foreach (TalreTro.Analyser analyser in arrayList)
+			{
+				if (analyser.proto.ToLower() == "tcp" || analyser.proto.ToLower() == "udp")
+				{
+					analyser.node = this.treeOutputs.Nodes[0].Nodes[0].Nodes.Add(analyser.newName);
+				}
+				else if (analyser.proto.ToLower() == "rs232")
+				{
+					analyser.node = this.treeOutputs.Nodes[0].Nodes[1].Nodes.Add(analyser.newName);
+				}
+				else if (analyser.proto.ToLower() == "db")
+				{
+					analyser.node = this.treeOutputs.Nodes[0].Nodes[2].Nodes.Add(analyser.newName);
+				}
+				analyser.restoreNodeFont();
+			}
+			Hashtable groupsHashTable = cfg.getGroupsHashTable();
+			arrayList = new ArrayList();
+			arrayList.AddRange(groupsHashTable.Values);
+			arrayList.Sort();
+			foreach (TalreTro.Group group in arrayList)
+			{
+				group.node = this.treeOutputs.Nodes[1].Nodes.Add(group.newName);
+				// Mandatory analysers are added before the optional ones, so within each group
+				// they are listed first.
+				foreach (object current in group.getAnalysersMandatoryTable().Values)
+				{
+					string text = (string)current;
+					group.node.Nodes.Add(text).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
+				}
+				foreach (object current2 in group.getAnalysersTable().Values)
+				{
+					string text2 = (string)current2;
+					group.node.Nodes.Add(text2).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
+				}
+				group.restoreNodeFont();
+			}
+			this.treeOutputs.ExpandAll();
+			// The tree is rebuilt with nothing selected, so the empty panel is shown.
+			this.bringToFrontOutputs(this.pnlOutputsNone);
+		}
+		
+		private void treeOutputs_ItemDrag(object sender, ItemDragEventArgs e)
+		{
+			if (this.rbtConfigured.Checked && e.Item is TreeNode)
+			{
+				TreeNode treeNode = (TreeNode)e.Item;
+				// Only analyser leaves (level 2 under NodeAnalysers) can be dragged, and only in
+				// configured mode. Groups and category nodes never start a drag.
+				if (treeNode.Level == 2 && treeNode.Parent.Parent.Name == "NodeAnalysers")
+				{
+					base.DoDragDrop(e.Item, DragDropEffects.Link);
+				}
+			}
+		}
+		
+		private void treeOutputs_DragOver(object sender, DragEventArgs e)
+		{
+			// The effect starts as None, so dropping is refused unless the target is a group node
+			// in the same tree that does not already list this analyser.
+			e.Effect = DragDropEffects.None;
+			if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false))
+			{
+				Point point = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
+				TreeNode nodeAt = ((TreeView)sender).GetNodeAt(point);
+				TreeNode treeNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+				if (nodeAt != null && nodeAt.TreeView == treeNode.TreeView && nodeAt.Level == 1 && nodeAt.Parent.Name == "NodeGroups")
+				{
+					bool flag = false;
+					foreach (TreeNode treeNode2 in nodeAt.Nodes)
+					{
+						if (treeNode2.Text == treeNode.Text)
+						{
+							flag = true;
+						}
+					}
+					if (!flag)
+					{
+						e.Effect = DragDropEffects.Link;
+					}
+				}
+			}
+		}
+		
+		private void treeOutputs_DragEnter(object sender, DragEventArgs e)
+		{
+			// DragEnter always allows Link. DragOver then narrows it for the node under the
+			// cursor.
+			e.Effect = DragDropEffects.Link;
+		}
+		
+		private void treeOutputs_DragDrop(object sender, DragEventArgs e)
+		{
+			if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false))
+			{
+				Point point = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
+				TreeNode nodeAt = ((TreeView)sender).GetNodeAt(point);
+				TreeNode treeNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+				// The same checks as in DragOver are repeated here because the drop position can
+				// differ from the last DragOver.
+				if (nodeAt != null && nodeAt.TreeView == treeNode.TreeView && nodeAt.Level == 1 && nodeAt.Parent.Name == "NodeGroups")
+				{
+					bool flag = false;
+					foreach (TreeNode treeNode2 in nodeAt.Nodes)
+					{
+						if (treeNode2.Text == treeNode.Text)
+						{
+							flag = true;
+						}
+					}
+					if (flag)
+					{
+						MessageBox.Show(this._ResourceManager.GetString("BindAnalyserSecondTimeWarning", this._cul), this._ResourceManager.GetString("BindAnalyserSecondTimeWarningTitle", this._cul));
+					}
+					else
+					{
+						string text = nodeAt.Text;
+						string text2 = treeNode.Text;
+						if (this._cfg.getGroupsHashTable().ContainsKey(text))
+						{
+							TalreTro.Group group = (TalreTro.Group)this._cfg.getGroupsHashTable()[text];
+							// The analyser is added to the group model and to the tree together,
+							// so they stay in step without a full refresh. The group menu is then
+							// rebuilt for the dragged analyser.
+							group.addAnalyser(text2);
+							nodeAt.Nodes.Add(treeNode.Text);
+							nodeAt.Expand();
+							this.prepareGroupsMenu(text2, this.mnuItemOutputsAddToGroup);
+							this.onConfigChange();
+						}
+						else
+						{
+							MessageBox.Show("Key " + text + " not found!", "Internal error");
+						}
+					}
+				}
+			}
+		}
+	}
+}
