@@ -1,4 +1,5 @@
 using System;
+using OSM_General;
 using System.Text;
 using System.Net.Sockets;
 using System.IO;

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using TalreTro;
-using TalreTro.Input;
-using TalreTro.Output;
 using System.Threading;
 using System.Globalization;
 using Microsoft.Win32;

@@ -1,4 +1,5 @@
 using System;
+using OSM_General;
 using System.Collections;
 using System.Drawing;
 using System.Resources;

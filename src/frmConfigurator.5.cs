@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using TalreTro;
+using static TalreTro.TalreTro;
 using System;
 using System.Collections;
 using Obj = System.Object;

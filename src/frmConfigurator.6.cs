@@ -1,4 +1,5 @@
 using System;
+using OSM_General;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,9 +1,12 @@
 using System;
+using OSM_General;
 using System.Windows.Forms;
 using System.Collections;
 using System.Security.Cryptography.X509Certificates;
 using System.Diagnostics;
 using TalreTro;
+using TalreTro.Design;
+using static TalreTro.TalreTro;
 using System.Security.Cryptography;
 using System.Text;
 
