@@ -1822,6 +1822,7 @@ namespace TalreTro
 			int _backupInterval = 0;
 			// TryParse leaves 0 when the attribute is missing or not a number.
 			int.TryParse(element.GetAttribute("intervalSeconds"), out _backupInterval);	
+			this.backupInterval = _backupInterval;
 			string compression = element.GetAttribute("compression");
 			// Compression is on unless the attribute is exactly "0" or "false". A missing
 			// attribute turns it on.

@@ -264,9 +264,13 @@ namespace TalreTro
 				{
 					connector.virtualDeviceType = "lx";
 				}
+				else if (((ComboBox)sender).Text.StartsWith("SD"))
+				{
+					connector.virtualDeviceType = "sd";
+				}
 				else if (((ComboBox)sender).Text.StartsWith("FP"))
 				{
-					connector.virtualDeviceType = "lx";
+					connector.virtualDeviceType = "fp";
 				}
 				else
 				{

@@ -311,8 +311,8 @@ namespace TalreTro
                 if (Groups.ContainsKey(GroupName))
                 {
                     Group group = (Group)Groups[GroupName];
-                    // Combo order maps to type codes from 0 to 6; any other index, including -1
-                    // for none, stores an empty string.
+                    // Combo order maps to type codes from 0 to 5 (ag, at, px, lx, sd, fp); any
+                    // other index, including -1 for none, stores an empty string.
                     if (cmbGroupVDT.SelectedIndex == 0)
                         group.virtualDeviceType = "ag";
                     else if (cmbGroupVDT.SelectedIndex == 1)
@@ -322,10 +322,8 @@ namespace TalreTro
                     else if (cmbGroupVDT.SelectedIndex == 3)
                         group.virtualDeviceType = "lx";
                     else if (cmbGroupVDT.SelectedIndex == 4)
-                        group.virtualDeviceType = "cp";
-                    else if (cmbGroupVDT.SelectedIndex == 5)
                         group.virtualDeviceType = "sd";
-                    else if (cmbGroupVDT.SelectedIndex == 6)
+                    else if (cmbGroupVDT.SelectedIndex == 5)
                         group.virtualDeviceType = "fp";
                     else
                         group.virtualDeviceType = "";
@@ -767,17 +765,14 @@ namespace TalreTro
                 //preguntar si se quiere reiniciar OSM
                 OSMRestarted = askToRestartOSM();
 
-                if (OSMRestarted)
+                frmConnectToOSM f = new frmConnectToOSM(_ResourceManager, _cul, EncrypterRsa, _settings, OSMRestarted);
+                if (f.ShowDialog() == DialogResult.OK)
                 {
-                    frmConnectToOSM f = new frmConnectToOSM(_ResourceManager, _cul, EncrypterRsa, _settings, OSMRestarted);
-                    if (f.ShowDialog() == DialogResult.OK)
-                    {
-                        return true;
-                    }
-                    else
-                    {
-                        MessageBox.Show(_ResourceManager.GetString("SaveCfgError", _cul), _ResourceManager.GetString("SaveCfgTitle", _cul), MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                    }
+                    return true;
+                }
+                else
+                {
+                    MessageBox.Show(_ResourceManager.GetString("SaveCfgError", _cul), _ResourceManager.GetString("SaveCfgTitle", _cul), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
 
