@@ -9,6 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's Windows Forms is not safe with forms made on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TalreTro.Tests
 {
 	public class DialogTests
