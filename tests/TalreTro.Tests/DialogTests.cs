@@ -9,27 +9,12 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Mono's Windows Forms is not safe with forms made on several threads at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TalreTro.Tests
 {
 	public class DialogTests
 	{
 		static readonly ResourceManager Mgr = new ResourceManager("TalreTro.Resource.OSMResource", typeof(frmWaiting).Assembly);
 		static readonly CultureInfo Cul = CultureInfo.InvariantCulture;
-
-		static T OnSta<T>(Func<T> run)
-		{
-			T result = default(T);
-			Exception error = null;
-			Thread t = new Thread(() => { try { result = run(); } catch (Exception e) { error = e; } });
-			t.SetApartmentState(ApartmentState.STA);
-			t.Start();
-			t.Join();
-			if (error != null) throw error;
-			return result;
-		}
 
 		// Shows f, runs start once it is up, and closes it when done() holds or after 20 s.
 		static DialogResult ShowUntil(Form f, Action start, Func<bool> done)
@@ -55,7 +40,7 @@ namespace TalreTro.Tests
 		[Fact]
 		public void COMConfigGivesBackTheEditedParameters()
 		{
-			string output = OnSta(() =>
+			string output = Ui.Run(() =>
 			{
 				frmCOMConfig f = new frmCOMConfig(Mgr, Cul, "115200-8-N-1-N");
 				DialogResult r = ShowUntil(f, () =>
@@ -71,7 +56,7 @@ namespace TalreTro.Tests
 			});
 			Assert.Equal("9600-7-E-2-S", output);
 			// a value the lists lack comes back as it was
-			Assert.Equal("9600-8-N-1-0", OnSta(() => new frmCOMConfig(Mgr, Cul, "9600-8-N-1-0").Output()));
+			Assert.Equal("9600-8-N-1-0", Ui.Run(() => new frmCOMConfig(Mgr, Cul, "9600-8-N-1-0").Output()));
 		}
 
 		[Fact]
@@ -82,7 +67,7 @@ namespace TalreTro.Tests
 			string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
 			try
 			{
-				string[] errors = OnSta(() =>
+				string[] errors = Ui.Run(() =>
 				{
 					frmConnectToOSM f = new frmConnectToOSM(Mgr, Cul, null, "127.0.0.1", port, "", null);
 					string[] s = new string[2];
@@ -115,7 +100,7 @@ namespace TalreTro.Tests
 			listener.Start();
 			string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
 			listener.Stop();
-			string[] r = OnSta(() =>
+			string[] r = Ui.Run(() =>
 			{
 				frmConnectToOSM f = new frmConnectToOSM(Mgr, Cul, null, "127.0.0.1", port, "configurator", "");
 				Button connect = (Button)C(f, "btnConnect");
@@ -130,7 +115,7 @@ namespace TalreTro.Tests
 		public void WaitingClosesWithOKAfterItsTime()
 		{
 			Stopwatch watch = Stopwatch.StartNew();
-			DialogResult r = OnSta(() => ShowUntil(new frmWaiting(Mgr, Cul, 500), () => { }, () => false));
+			DialogResult r = Ui.Run(() => ShowUntil(new frmWaiting(Mgr, Cul, 500), () => { }, () => false));
 			Assert.Equal(DialogResult.OK, r);
 			Assert.True(watch.ElapsedMilliseconds >= 500);
 		}

@@ -1,4 +1,7 @@
+extern alias standin;
 using System;
+using System.Globalization;
+using Microsoft.Win32;
 using System.Reflection;
 using System.Resources;
 using System.Security.Cryptography;
@@ -22,20 +25,10 @@ namespace TalreTro.Tests
 			return names.Trim();
 		}
 
-		static void OnSta(ThreadStart body)
-		{
-			Exception failure = null;
-			Thread thread = new Thread(() => { try { body(); } catch (Exception e) { failure = e; } });
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
-			if (failure != null) throw new Exception("failed on the STA thread", failure);
-		}
-
 		[Fact]
 		public void WindowShowsEachInputKindOnItsPanelAndBackupEditsReachTheConfig()
 		{
-			OnSta(() =>
+			Ui.Run(() =>
 			{
 				frmConfigurator form = new frmConfigurator(new string[0]);
 				// Load would open the connect dialog; the test connects nothing and loads an empty configuration instead.
@@ -82,6 +75,112 @@ namespace TalreTro.Tests
 					form.Close();
 				}
 			});
+		}
+	
+		static TreeNode Child(TreeNode parent, string text)
+		{
+			foreach (TreeNode node in parent.Nodes) if (node.Text == text) return node;
+			throw new Exception(text + " not under " + parent.Text);
+		}
+
+		// Answers the program's modal dialogs as a user would: Connect in the connect dialog, No to
+		// the restart question.
+		static System.Windows.Forms.Timer AnswerDialogs()
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+				{
+					if (open is frmConnectToOSM)
+					{
+						Button connect = (Button)open.Controls.Find("btnConnect", true)[0];
+						if (connect.Enabled && !"clicked".Equals(open.Tag)) { open.Tag = "clicked"; connect.PerformClick(); }
+					}
+					else if (open.CancelButton is Button && ((Button)open.CancelButton).DialogResult == DialogResult.No)
+						((Button)open.CancelButton).PerformClick();
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void LoadedConfigurationShowsOnTabsAndEditsSavedWithoutRestartComeBack()
+		{
+			int port = new standin::OSMStandIn.Service("configurator", null, "Linux", standin::OSMStandIn.Service.DefaultData).Start(0);
+			Ui.Run(() =>
+			{
+				System.Windows.Forms.Timer answers = AnswerDialogs();
+				frmConfigurator form = new frmConfigurator(new[] { "127.0.0.1", port.ToString(), "configurator" });
+				form.Show();
+				try
+				{
+					TreeView inputs = Get<TreeView>(form, "treeInputs");
+					TreeView outputs = Get<TreeView>(form, "treeOutputs");
+					Assert.Equal(6001, Get<NumericUpDown>(form, "nudCommandListeningPort").Value);
+					Assert.Equal("Linux", Get<TextBox>(form, "txtOSName").Text);
+					Assert.Equal(3600, Get<NumericUpDown>(form, "nudBackupInterval").Value);
+					Assert.True(Get<CheckBox>(form, "checkBoxDBCheckOn").Checked);
+					TabControl tabs = Get<TabControl>(form, "tabControlProperties");
+					tabs.SelectedIndex = 1;
+					inputs.SelectedNode = Child(inputs.Nodes[0].Nodes[1], "udp-px");
+					Assert.Equal(6010, Get<NumericUpDown>(form, "nudUDPPort").Value);
+					tabs.SelectedIndex = 2;
+					outputs.SelectedNode = Child(outputs.Nodes[1], "alarms");
+					Assert.Equal("ActiveGuard", Get<ComboBox>(form, "cmbGroupVDT").Text);
+
+					Get<ComboBox>(form, "cmbGroupVDT").SelectedIndex = 4;
+					tabs.SelectedIndex = 1;
+					inputs.SelectedNode = Child(inputs.Nodes[0].Nodes[0], "tcp-main");
+					Get<CheckBox>(form, "enableFailuresNotificationsTCP").Checked = true;
+					Get<NumericUpDown>(form, "nudTCPIPVirtualDeviceSN").Value = 5;
+					Get<ComboBox>(form, "cmbTCPIPVirtualDeviceType").SelectedItem = "FPX";
+					Get<NumericUpDown>(form, "nudBackupInterval").Value = 120;
+					Get<Button>(form, "btnApply").PerformClick();
+
+					tabs.SelectedIndex = 1;
+					inputs.SelectedNode = Child(inputs.Nodes[0].Nodes[0], "tcp-main");
+					Assert.Equal("FPX", Get<ComboBox>(form, "cmbTCPIPVirtualDeviceType").Text);
+					tabs.SelectedIndex = 2;
+					outputs.SelectedNode = Child(outputs.Nodes[1], "alarms");
+					Assert.Equal("SDX", Get<ComboBox>(form, "cmbGroupVDT").Text);
+					Assert.Equal(120, Get<NumericUpDown>(form, "nudBackupInterval").Value);
+					Get<RadioButton>(form, "rbtRunning").Checked = true;
+					Assert.Equal(3600, Get<NumericUpDown>(form, "nudBackupInterval").Value);
+				}
+				finally
+				{
+					answers.Stop();
+					form.Close();
+				}
+			});
+		}
+
+		[Fact]
+		public void CaptionsFollowTheStoredLanguage()
+		{
+			const string path = "Software\\VALNOTEC\\OSM\\Configurator\\";
+			RegistryKey key = Registry.CurrentUser.CreateSubKey(path);
+			object old = key.GetValue("Locale");
+			key.SetValue("Locale", "pl-PL");
+			try
+			{
+				Ui.Run(() =>
+				{
+					frmConfigurator form = new frmConfigurator(new string[0]);
+					ResourceManager res = Get<ResourceManager>(form, "_ResourceManager");
+					string polish = res.GetString("tabGeneral", new CultureInfo("pl-PL"));
+					Assert.NotEqual(res.GetString("tabGeneral", CultureInfo.InvariantCulture), polish);
+					Assert.Equal(polish, Get<TabPage>(form, "tabGeneral").Text);
+					Assert.Equal(1, Get<ComboBox>(form, "languagesComboBox").SelectedIndex);
+					form.Dispose();
+				});
+			}
+			finally
+			{
+				if (old == null) key.DeleteValue("Locale"); else key.SetValue("Locale", old);
+			}
 		}
 	}
 }
