@@ -39,7 +39,7 @@ namespace TalreTro {
       // cmbBaud
       // 
       this.cmbBaud.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbBaud.Location = new System.Drawing.Point(130, 12);
+      this.cmbBaud.Location = new System.Drawing.Point(160, 12);
       this.cmbBaud.Name = "cmbBaud";
       this.cmbBaud.Size = new System.Drawing.Size(110, 21);
       this.cmbBaud.TabIndex = 0;
@@ -53,7 +53,7 @@ namespace TalreTro {
       // cmbDatabits
       // 
       this.cmbDatabits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbDatabits.Location = new System.Drawing.Point(130, 39);
+      this.cmbDatabits.Location = new System.Drawing.Point(160, 39);
       this.cmbDatabits.Name = "cmbDatabits";
       this.cmbDatabits.Size = new System.Drawing.Size(110, 21);
       this.cmbDatabits.TabIndex = 1;
@@ -67,7 +67,7 @@ namespace TalreTro {
       // cmbParity
       // 
       this.cmbParity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbParity.Location = new System.Drawing.Point(130, 66);
+      this.cmbParity.Location = new System.Drawing.Point(160, 66);
       this.cmbParity.Name = "cmbParity";
       this.cmbParity.Size = new System.Drawing.Size(110, 21);
       this.cmbParity.TabIndex = 2;
@@ -81,7 +81,7 @@ namespace TalreTro {
       // cmbStopbits
       // 
       this.cmbStopbits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbStopbits.Location = new System.Drawing.Point(130, 93);
+      this.cmbStopbits.Location = new System.Drawing.Point(160, 93);
       this.cmbStopbits.Name = "cmbStopbits";
       this.cmbStopbits.Size = new System.Drawing.Size(110, 21);
       this.cmbStopbits.TabIndex = 3;
@@ -95,7 +95,7 @@ namespace TalreTro {
       // cmbFlowControl
       // 
       this.cmbFlowControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbFlowControl.Location = new System.Drawing.Point(130, 120);
+      this.cmbFlowControl.Location = new System.Drawing.Point(160, 120);
       this.cmbFlowControl.Name = "cmbFlowControl";
       this.cmbFlowControl.Size = new System.Drawing.Size(110, 21);
       this.cmbFlowControl.TabIndex = 4;
@@ -103,7 +103,7 @@ namespace TalreTro {
       // btnOK
       // 
       this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-      this.btnOK.Location = new System.Drawing.Point(84, 156);
+      this.btnOK.Location = new System.Drawing.Point(114, 156);
       this.btnOK.Name = "btnOK";
       this.btnOK.Size = new System.Drawing.Size(75, 23);
       this.btnOK.TabIndex = 5;
@@ -112,7 +112,7 @@ namespace TalreTro {
       // btnCancel
       // 
       this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnCancel.Location = new System.Drawing.Point(165, 156);
+      this.btnCancel.Location = new System.Drawing.Point(195, 156);
       this.btnCancel.Name = "btnCancel";
       this.btnCancel.Size = new System.Drawing.Size(75, 23);
       this.btnCancel.TabIndex = 6;
@@ -122,7 +122,7 @@ namespace TalreTro {
       // 
       this.AcceptButton = this.btnOK;
       this.CancelButton = this.btnCancel;
-      this.ClientSize = new System.Drawing.Size(254, 191);
+      this.ClientSize = new System.Drawing.Size(284, 191);
       this.Controls.Add(this.lblBaud);
       this.Controls.Add(this.cmbBaud);
       this.Controls.Add(this.lblDatabits);

@@ -1,3 +1,4 @@
+extern alias standin;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -109,6 +110,32 @@ namespace TalreTro.Tests
 			});
 			Assert.Equal("Cancel", r[0]);
 			Assert.StartsWith(Mgr.GetString("StatusConnError", Cul).Split('{')[0], r[1]);
+		}
+
+		[Fact]
+		public void ConnectShowsAWrongPasswordThenConnectsWithTheRightOne()
+		{
+			string port = new standin::OSMStandIn.Service("configurator", "secret", "Linux", standin::OSMStandIn.Service.DefaultData).Start(0).ToString();
+			object[] r = Ui.Run(() =>
+			{
+				frmConnectToOSM f = new frmConnectToOSM(Mgr, Cul, new System.Security.Cryptography.RSACryptoServiceProvider(), "127.0.0.1", port, "configurator", "wrong");
+				Button connect = (Button)C(f, "btnConnect");
+				string wrong = null;
+				DialogResult result = ShowUntil(f, () => connect.PerformClick(), () =>
+				{
+					if (wrong == null && connect.Enabled && Error(f) != null)
+					{
+						wrong = Error(f);
+						C(f, "txtPassword").Text = "secret";
+						connect.PerformClick();
+					}
+					return false;
+				});
+				return new object[] { wrong, result, f.Output() };
+			});
+			Assert.Equal(Mgr.GetString("StatusAuthenticationFailed", Cul), r[0]);
+			Assert.Equal(DialogResult.OK, r[1]);
+			Assert.Equal(3, ((OSMSettings)r[2]).getConfigured().getAnalysersHashTable().Count);
 		}
 
 		[Fact]
