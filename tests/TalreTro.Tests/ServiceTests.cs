@@ -24,8 +24,8 @@ namespace TalreTro.Tests
 
 		static OSMSettings Connect(int port, string password, out Label status)
 		{
-			status = new Label();
-			new Form().Controls.Add(status);
+			// Made on the tests' UI thread: Mono's Windows Forms marshals through the thread that made its first control.
+			status = Ui.Run(() => { Label label = new Label(); new Form().Controls.Add(label); return label; });
 			return new OSMSettings(Res, Cul, Key, "127.0.0.1", port, "configurator", password, ref status);
 		}
 
