@@ -105,6 +105,19 @@ namespace TalreTro.Tests
 		}
 
 		[Fact]
+		public void ValidationFindsABusyTcpPortAndABadPin()
+		{
+			OSMSettings settings = Load(StandIn(null), null);
+			System.Collections.Hashtable connectors = settings.getConfigured().getConnectorsHashTable();
+			((TalreTro.Connector)connectors["tcp-main"]).port = "6001";
+			((TalreTro.Connector)connectors["gsm-modem"]).pin = "12";
+			string errors = settings.ValidateNewSettings();
+			Assert.Contains(Res.GetString("VerificationErrConnectorTCPPortBusy", Cul).Replace("{0}", "6001").Replace("{1}", "tcp-main")
+				.Replace("{2}", Res.GetString("VerificationInfoCmdPort", Cul)), errors);
+			Assert.Contains(Res.GetString("VerificationErrConnectorPINInvalid", Cul).Replace("{0}", "gsm-modem"), errors);
+		}
+
+		[Fact]
 		public void RestartRunsTheSavedValues()
 		{
 			int port = StandIn(null);
