@@ -466,9 +466,6 @@ namespace TalreTro
                 btnApply.Enabled = false;
                 btnOK.Enabled = false;
                 tabControlProperties.SelectedTab = tabGeneral;
-                // The year is appended each time this runs, so the label's designer text must end
-                // where the year should go.
-                label5.Text += DateTime.Now.ToString("yyyy");
             }
             else
                 this.Close();

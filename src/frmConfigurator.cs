@@ -380,6 +380,8 @@ namespace TalreTro
             // line supplies connection details.
             EncrypterRsa = new RSACryptoServiceProvider(2048, rsacsp);
             InitializeComponent();
+            // The year is appended once, here, so the label's designer text must end where the year should go.
+            label5.Text += DateTime.Now.ToString("yyyy");
             // The resource base name must match the embedded resource's namespace and file name
             // exactly, otherwise string lookups fail at run time rather than at build time.
             _ResourceManager = new ResourceManager("TalreTro.Resource.OSMResource", GetType().Assembly);

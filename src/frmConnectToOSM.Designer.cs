@@ -45,7 +45,7 @@ namespace TalreTro {
       this.grpParams.Controls.Add(this.txtPassword);
       this.grpParams.Location = new System.Drawing.Point(12, 12);
       this.grpParams.Name = "grpParams";
-      this.grpParams.Size = new System.Drawing.Size(310, 132);
+      this.grpParams.Size = new System.Drawing.Size(345, 132);
       this.grpParams.TabIndex = 0;
       this.grpParams.TabStop = false;
       // 
@@ -57,7 +57,7 @@ namespace TalreTro {
       // 
       // txtAddress
       // 
-      this.txtAddress.Location = new System.Drawing.Point(125, 19);
+      this.txtAddress.Location = new System.Drawing.Point(160, 19);
       this.txtAddress.Name = "txtAddress";
       this.txtAddress.Size = new System.Drawing.Size(170, 20);
       this.txtAddress.TabIndex = 0;
@@ -70,7 +70,7 @@ namespace TalreTro {
       // 
       // txtPort
       // 
-      this.txtPort.Location = new System.Drawing.Point(125, 45);
+      this.txtPort.Location = new System.Drawing.Point(160, 45);
       this.txtPort.Name = "txtPort";
       this.txtPort.Size = new System.Drawing.Size(60, 20);
       this.txtPort.TabIndex = 1;
@@ -83,7 +83,7 @@ namespace TalreTro {
       // 
       // txtAnalyser
       // 
-      this.txtAnalyser.Location = new System.Drawing.Point(125, 71);
+      this.txtAnalyser.Location = new System.Drawing.Point(160, 71);
       this.txtAnalyser.Name = "txtAnalyser";
       this.txtAnalyser.Size = new System.Drawing.Size(170, 20);
       this.txtAnalyser.TabIndex = 2;
@@ -96,7 +96,7 @@ namespace TalreTro {
       // 
       // txtPassword
       // 
-      this.txtPassword.Location = new System.Drawing.Point(125, 97);
+      this.txtPassword.Location = new System.Drawing.Point(160, 97);
       this.txtPassword.Name = "txtPassword";
       this.txtPassword.Size = new System.Drawing.Size(170, 20);
       this.txtPassword.TabIndex = 3;
@@ -106,11 +106,11 @@ namespace TalreTro {
       // 
       this.lblStatus.Location = new System.Drawing.Point(12, 150);
       this.lblStatus.Name = "lblStatus";
-      this.lblStatus.Size = new System.Drawing.Size(310, 40);
+      this.lblStatus.Size = new System.Drawing.Size(345, 40);
       // 
       // btnConnect
       // 
-      this.btnConnect.Location = new System.Drawing.Point(166, 196);
+      this.btnConnect.Location = new System.Drawing.Point(201, 196);
       this.btnConnect.Name = "btnConnect";
       this.btnConnect.Size = new System.Drawing.Size(75, 23);
       this.btnConnect.TabIndex = 1;
@@ -120,7 +120,7 @@ namespace TalreTro {
       // btnCancel
       // 
       this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnCancel.Location = new System.Drawing.Point(247, 196);
+      this.btnCancel.Location = new System.Drawing.Point(282, 196);
       this.btnCancel.Name = "btnCancel";
       this.btnCancel.Size = new System.Drawing.Size(75, 23);
       this.btnCancel.TabIndex = 2;
@@ -135,7 +135,7 @@ namespace TalreTro {
       // 
       this.AcceptButton = this.btnConnect;
       this.CancelButton = this.btnCancel;
-      this.ClientSize = new System.Drawing.Size(334, 231);
+      this.ClientSize = new System.Drawing.Size(369, 231);
       this.Controls.Add(this.grpParams);
       this.Controls.Add(this.lblStatus);
       this.Controls.Add(this.btnConnect);

@@ -148,6 +148,12 @@ namespace TalreTro.Tests
 					Assert.Equal(120, Get<NumericUpDown>(form, "nudBackupInterval").Value);
 					Get<RadioButton>(form, "rbtRunning").Checked = true;
 					Assert.Equal(3600, Get<NumericUpDown>(form, "nudBackupInterval").Value);
+
+					Get<RadioButton>(form, "rbtConfigured").Checked = true;
+					Get<NumericUpDown>(form, "nudBackupInterval").Value = 240;
+					Get<Button>(form, "btnApply").PerformClick();
+					Assert.Equal(240, Get<NumericUpDown>(form, "nudBackupInterval").Value);
+					Assert.Equal("(C) Northwind " + DateTime.Now.ToString("yyyy"), Get<Label>(form, "label5").Text);
 				}
 				finally
 				{
