@@ -38,9 +38,9 @@ namespace TalreTro
 
         public void SetAttribute(String strName, String strValue)
         {
-            // Values are un-escaped before storing, and Hashtable.Add throws on a duplicate
-            // attribute name.
-            _argument.Add(strName, transcodeFromXML(strValue));
+            // Values come already un-escaped from the XML reader and are stored as they are;
+            // Hashtable.Add throws on a duplicate attribute name.
+            _argument.Add(strName, strValue);
         }
 
         public String GetAttribute(String strName)
@@ -115,9 +115,8 @@ namespace TalreTro
 
         public static string transcodeFromXML(string s)
         {
-            // The ampersand entity is decoded first, so "&amp;lt;" becomes "<" rather than staying
-            // as "&lt;".
-            return s.Replace("&amp;", "&").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'");
+            // The ampersand entity is decoded last, so "&amp;lt;" becomes "&lt;" rather than "<".
+            return s.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
         }
 
         /// <summary>

@@ -217,13 +217,15 @@ namespace TalreTro
         public bool LoadSettings()
         {
             bError = true;
+            bStop = false;
+            TcpClient tcpClient = null;
 
             try
             {
                 UpdateStatus(_resourceManager.GetString("StatusConnAttempt", _cul), false);
 
 		// łączenie
-                TcpClient tcpClient = new TcpClient(Address, Port);
+                tcpClient = new TcpClient(Address, Port);
 
 		// czas na wysłanie
                 tcpClient.SendTimeout = 5000;
@@ -291,6 +293,12 @@ namespace TalreTro
                     UpdateStatus(_resourceManager.GetString("StatusConnErrorWrongALName", _cul), true);
                 else
                     UpdateStatus(_resourceManager.GetString("StatusConnError", _cul).Replace("{0}", xe.Message), true);
+            }
+            finally
+            {
+                // closes the stream and the socket on the error paths too
+                if (tcpClient != null)
+                    tcpClient.Close();
             }
             return !bError;
         }
@@ -859,13 +867,14 @@ namespace TalreTro
         public bool SaveSettings(bool restartOSM)
         {
             bError = true;
+            TcpClient tcpClient = null;
 
             try
             {
                 UpdateStatus(_resourceManager.GetString("StatusConnAttempt", _cul), false);
 
 		// łączenie
-                TcpClient tcpClient = new TcpClient(Address, Port);
+                tcpClient = new TcpClient(Address, Port);
 		
 		// czas na wysłanie
                 tcpClient.SendTimeout = 5000;
@@ -933,6 +942,12 @@ namespace TalreTro
                     UpdateStatus(_resourceManager.GetString("StatusConnErrorWrongALName", _cul), true);
                 else
                     UpdateStatus(_resourceManager.GetString("StatusConnError", _cul).Replace("{0}", xe.Message), true);
+            }
+            finally
+            {
+                // closes the stream and the socket on the error paths too
+                if (tcpClient != null)
+                    tcpClient.Close();
             }
 
             return !bError;

@@ -79,15 +79,16 @@ namespace TalreTro
                     buffer[totalCharsRead + index] = (char)_lastBuf[_lastBufPos + totalCharsRead];
                 }
 
-                // When the leftover is used up, the rest of the caller's buffer may be filled from
-                // a new read; otherwise the position advances and the call returns.
+                // When the leftover is used up in the middle of a tag, the rest of the caller's
+                // buffer may be filled from a new read; otherwise the position advances and the
+                // call returns.
                 if (_lastBufPos + totalCharsRead >= _lastBufLen)
                 {
                     _lastBufPos = 0;
                     _lastBufLen = 0;
                     index += totalCharsRead;
                     count -= totalCharsRead;
-                    if (count == 0)
+                    if (count == 0 || buffer[index - 1] == '>')
                         return totalCharsRead;
                 }
                 else
@@ -121,9 +122,9 @@ namespace TalreTro
                     
                 }
 
-                // Readable with nothing available means the peer closed the connection, reported
-                // as an IOException.
-                if (_client.Poll(10, SelectMode.SelectRead) && _client.Available == 0)
+                // Nothing read, and readable with nothing available, means the peer closed the
+                // connection, reported as an IOException.
+                if (read == 0 && _client.Poll(10, SelectMode.SelectRead) && _client.Available == 0)
                     throw new IOException();
                 else
                 {

@@ -73,7 +73,7 @@ namespace TalreTro
             {
                 long elapsed = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
                 // Keeps retrying Read on socket timeouts; each attempt gets its own 60 s window,
-                // after which the current node type is handled again.
+                // after which the session ends.
                 while (_running)
                 {
                     try
@@ -95,6 +95,7 @@ namespace TalreTro
                     long epoch = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
                     if (epoch - elapsed > timeout)
                     {
+                        _running = false;
                         break;
                     }
                     // Readable with no bytes available means the peer closed, which ends the
@@ -124,14 +125,13 @@ namespace TalreTro
 						}
 						else
 						{
-							MyXMLElement owner = (MyXMLElement)_elementStack.Peek();
+							// A later top-level element, after the first closed, has no owner.
+							MyXMLElement owner = _elementStack.Count > 0 ? (MyXMLElement)_elementStack.Peek() : null;
+							MyXMLElement newElement = new MyXMLElement( _writer );
+							newElement.SetName( _xmlreader.Name );
 							if( owner != null )
-							{
-								MyXMLElement newElement = new MyXMLElement( _writer );
-								newElement.SetName( _xmlreader.Name );
 								newElement.SetOwner( owner );
-								_elementStack.Push( newElement );
-							}
+							_elementStack.Push( newElement );
 						}
 
 						MyXMLElement xmlElement = (MyXMLElement)_elementStack.Peek();
@@ -164,9 +164,9 @@ namespace TalreTro
 						MyXMLElement endElement = (MyXMLElement)_elementStack.Peek();
 						endElement.onElementEnd( endElement.GetOwner() );
 
-						// Unlike the empty-element case, the return value is ignored here, so a
-						// handler cannot stop the session from a closing tag.
-						EventOnElementEnd(endElement, _writer);
+						// As in the empty-element case, the handler's return value can stop the
+						// session.
+						_running = EventOnElementEnd(endElement, _writer);
 						_elementStack.Pop();
 						break;
 					case XmlNodeType.Text:

@@ -277,9 +277,10 @@ namespace TalreTro
                 this.changed = changed;
                 if (this.node != null)
                 {
-                    // A new Font is built from the tree's font each time, so the node follows the
-                    // TreeView's font family and size.
-                    this.node.NodeFont = new Font(this.node.TreeView.Font, changed ? FontStyle.Bold : FontStyle.Regular);
+                    // A new Font is built from the tree's font when the mark changes, so the node
+                    // follows the TreeView's font family and size.
+                    if (this.node.NodeFont == null || this.node.NodeFont.Bold != changed)
+                        this.node.NodeFont = new Font(this.node.TreeView.Font, changed ? FontStyle.Bold : FontStyle.Regular);
                 }
             }
 

@@ -1,7 +1,14 @@
 extern alias standin;
+using System;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Resources;
 using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +44,44 @@ namespace TalreTro.Tests
 			return settings;
 		}
 
+		// Loads from a peer that reads the request, sends reply, then shuts its side (close) or stays
+		// silent until the configurator hangs up; gives the status text, and the time taken.
+		static string LoadFrom(string reply, bool close, out long milliseconds)
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			new Thread(() =>
+			{
+				using (TcpClient peer = listener.AcceptTcpClient())
+				{
+					NetworkStream stream = peer.GetStream();
+					byte[] bytes = Encoding.ASCII.GetBytes(reply), request = new byte[4096];
+					stream.Read(request, 0, request.Length);
+					stream.Write(bytes, 0, bytes.Length);
+					if (close) peer.Client.Shutdown(SocketShutdown.Send);
+					try { while (stream.Read(request, 0, request.Length) > 0) { } } catch (IOException) { }
+				}
+			}) { IsBackground = true }.Start();
+			Label status;
+			OSMSettings settings = Connect(((IPEndPoint)listener.LocalEndpoint).Port, null, out status);
+			Stopwatch watch = Stopwatch.StartNew();
+			bool loaded = true;
+			Thread load = new Thread(() => loaded = settings.LoadSettings());
+			load.Start();
+			Assert.True(load.Join(100000), "the load hangs");
+			Assert.False(loaded);
+			milliseconds = watch.ElapsedMilliseconds;
+			listener.Stop();
+			return status.Text;
+		}
+
+		const string Head = "<?xml version=\"1.0\"?><xml_cs><packet sq=\"1\" count=\"1\" rep=\"1\">";
+
+		static string Refused(string desc)
+		{
+			return Res.GetString("StatusReadingSavingError", Cul).Replace("{0}", desc);
+		}
+
 		static TalreTro.Analyser Analyser(TalreTro cfg, string name)
 		{
 			return (TalreTro.Analyser)cfg.getAnalysersHashTable()[name];
@@ -58,6 +103,36 @@ namespace TalreTro.Tests
 		public void LoadsWithPassword()
 		{
 			Assert.Equal(3, Load(StandIn("secret"), "secret").getConfigured().getAnalysersHashTable().Count);
+			// a load that was stopped does not stop the next one
+			Label status;
+			OSMSettings settings = Connect(StandIn("secret"), "secret", out status);
+			settings.stop();
+			Assert.True(settings.LoadSettings(), status.Text);
+		}
+
+		[Fact]
+		public void ReplyIsHandledAsSoonAsItArrives()
+		{
+			long ms;
+			// the reply's last tag ends the data that has come
+			Assert.Equal(Refused("late"), LoadFrom(Head + "<msg sq=\"11\" errorCode=\"020\" errorDesc=\"late\"/>", false, out ms));
+			Assert.True(ms < 10000, ms + " ms");
+			// a handler stops the session at a separate closing tag too
+			Assert.Equal(Refused("closed"), LoadFrom(Head + "<msg sq=\"11\" errorCode=\"020\" errorDesc=\"closed\"></msg>", false, out ms));
+			Assert.True(ms < 10000, ms + " ms");
+			// a second top-level element after the first closed
+			Assert.Equal(Refused("second"), LoadFrom(Head + "<msg sq=\"99\"/></packet></xml_cs><xml_cs><packet><msg sq=\"11\" errorCode=\"020\" errorDesc=\"second\"/>", false, out ms));
+			// the last data before the peer closes, past a first full read
+			string desc = new string('x', 20000);
+			Assert.Equal(Refused(desc), LoadFrom(Head + "<msg sq=\"11\" errorCode=\"020\" errorDesc=\"" + desc + "\"/>", true, out ms));
+		}
+
+		[Fact]
+		public void SilentPeerEndsTheLoadAfterItsTimeout()
+		{
+			long ms;
+			Assert.Equal(Res.GetString("StatusReading", Cul), LoadFrom(Head + "<msg sq=\"99\"/></packet></xml_cs>", false, out ms));
+			Assert.True(ms >= 60000, ms + " ms");
 		}
 
 		[Fact]
@@ -85,6 +160,7 @@ namespace TalreTro.Tests
 			cfg.setWatchdog(20, true);
 			TalreTro.Analyser al = Analyser(cfg, "configurator");
 			((TalreTro.AuthPass)al.authList[0]).pass = "new-pass";
+			((TalreTro.AuthPass)al.authList[0]).desc = "R&amp;D";
 			al.setChanged(true);
 			((TalreTro.Group)cfg.getGroupsHashTable()["serial"]).addAnalyserMandatory("archive-db");
 			cfg.sharePass = "new-share";
@@ -97,6 +173,7 @@ namespace TalreTro.Tests
 			Assert.Equal(20, cfg.getWatchdogPeriod());
 			Assert.True(cfg.getWatchdogDeactivate());
 			Assert.Equal("new-pass", ((TalreTro.AuthPass)Analyser(cfg, "configurator").authList[0]).pass);
+			Assert.Equal("R&amp;D", ((TalreTro.AuthPass)Analyser(cfg, "configurator").authList[0]).desc);
 			TalreTro.Group serial = (TalreTro.Group)cfg.getGroupsHashTable()["serial"];
 			Assert.True(serial.getAnalysersMandatoryTable().ContainsKey("archive-db"));
 			Assert.True(serial.getAnalysersTable().ContainsKey("panel-rs232"));
