@@ -33,6 +33,7 @@ namespace TalreTro
             {
                 object value = regKeyMachine.GetValue("Locale");
                 if (value != null) cultureName = (string)value;
+                regKeyMachine.Close();
             }
 
             // A stored name that is not a valid culture makes this constructor throw, and the
@@ -356,10 +357,11 @@ namespace TalreTro
 							comboBoxVirtualDB.SelectedIndex = -1;
 						}
 
-						// Int32.Parse throws on an empty or non-numeric serial number, and that
-						// exception leaves this handler with the flag still set. A value outside
-						// the control's Minimum/Maximum throws as well.
-						numericUpDownVirtualDB.Value = Int32.Parse(conn.virtualDevice);
+						// An empty or non-numeric serial number shows as 0, clamped like a value
+						// outside the control's Minimum/Maximum.
+						int virtualDevice;
+						Int32.TryParse(conn.virtualDevice, out virtualDevice);
+						setNumericUpDownValue(numericUpDownVirtualDB, virtualDevice);
 
 						// The same values go into both the configured and the running copies, so
 						// the check does not show up as a pending change when switching views.

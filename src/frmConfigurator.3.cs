@@ -149,15 +149,19 @@ namespace TalreTro
         private void txtBuffersPath_Enter(object sender, System.EventArgs e)
         {
             // "(working directory)" stands for an empty path. It is cleared on focus so the user
-            // can type, and put back on leave if the field is still empty.
+            // can type, and put back on leave if the field is still empty; neither is an edit.
+            _bGeneralConfigChanging = true;
             if (rbtConfigured.Checked && txtBuffersPath.Text == "(working directory)")
                 txtBuffersPath.Text = "";
+            _bGeneralConfigChanging = false;
         }
 
         private void txtBuffersPath_Leave(object sender, System.EventArgs e)
         {
+            _bGeneralConfigChanging = true;
             if (rbtConfigured.Checked && txtBuffersPath.Text == "")
                 txtBuffersPath.Text = "(working directory)";
+            _bGeneralConfigChanging = false;
         }
 
         // проверка на изменение данных
@@ -549,12 +553,13 @@ namespace TalreTro
         }
 
         /// <summary>
-        /// Creates a new Font each time; the bold style is the only marker of an unsaved change in
-        /// these controls.
+        /// Creates a new Font when the mark changes; the bold style is the only marker of an
+        /// unsaved change in these controls.
         /// </summary>
         private void showChangesMark(System.Windows.Forms.Control x, bool changed)
         {
-            x.Font = new Font(x.Font, changed ? FontStyle.Bold : FontStyle.Regular);
+            if (x.Font.Bold != changed)
+                x.Font = new Font(x.Font, changed ? FontStyle.Bold : FontStyle.Regular);
         }
 
         // All done =======================================================
@@ -578,6 +583,7 @@ namespace TalreTro
                 txtGSMPortParams.Text = frm.Output();
                 onConfigChange();
             }
+            frm.Dispose();
         }
 
         // Refresh input connectors tree =======================================================================

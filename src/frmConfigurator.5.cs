@@ -75,9 +75,10 @@ namespace TalreTro
                             if (al.proto == "tcp")rbtALTCPUDP_TCP.Checked = true; else rbtALTCPUDP_UDP.Checked = true;
                             
                             txtALTCPUDPAddress.Text = al.address;
-                            // int.Parse throws when the stored port is null, empty or not numeric,
-                            // and the flag set above then stays on.
-                            setNumericUpDownValue(nudALTCPUDPPort, int.Parse(al.port));
+                            // A stored port that is null, empty or not numeric shows as 0, clamped.
+                            int port;
+                            int.TryParse(al.port, out port);
+                            setNumericUpDownValue(nudALTCPUDPPort, port);
                             checkListen.Checked = al.listen;
 
                             if (al.isEncryptionKeySet)
@@ -213,7 +214,9 @@ namespace TalreTro
                                         cmbALDBFormat.SelectedIndex = -1;
 
                                     txtALDBAddress.Text = al.address;
-                                    setNumericUpDownValue(nudALDBPort, int.Parse(al.port));
+                                    int port;
+                                    int.TryParse(al.port, out port);
+                                    setNumericUpDownValue(nudALDBPort, port);
                                     // checkListen is shared by the TCP/UDP and DB panels. Its
                                     // handler always writes to the analyser named in the TCP/UDP
                                     // name box.
@@ -226,7 +229,7 @@ namespace TalreTro
                                     }
                                     else
                                     {
-                                        this.lblAnalyserEncryptionKey.Enabled = this.txtBoxAnalyserEncryptKey.Enabled = this.checkBoxAnalyserEncryptionKey.Checked = true; ;
+                                        this.lblAnalyserEncryptionKey.Enabled = this.txtBoxAnalyserEncryptKey.Enabled = this.checkBoxAnalyserEncryptionKey.Checked = false;
                                     }
 
                                     txtALDBUser.Text = al.dbuser;
@@ -508,6 +511,7 @@ namespace TalreTro
 				txtALRS232PortParams.Text = comConf.Output();
 				onConfigChange();
 			}
+			comConf.Dispose();
 		}
 
 
@@ -815,8 +819,7 @@ namespace TalreTro
                         TextBox curr = (TextBox)sender;
                         // The tooltip stays visible for 1.5 seconds.
                         int duration = 1500;
-                        ToolTip tipToShow = new ToolTip();
-                        tipToShow.Show(_ResourceManager.GetString("EncryptionKeyRestrictionsTooltipInfo"), curr, 20, 20, duration);
+                        _toolTip.Show(_ResourceManager.GetString("EncryptionKeyRestrictionsTooltipInfo", _cul), curr, 20, 20, duration);
                     
                         //if there were any pending flags in the text, toggle them off.
                         offConfigChange();

@@ -33,11 +33,11 @@ namespace TalreTro
           TalreTro.Analyser analyser = (TalreTro.Analyser)analysers[analyserName];
           ArrayList authList = analyser.authList;
           // The edited row is past the end of authList, meaning it is a new grid row. Every grid
-          // row from authList.Count onwards is appended, so list positions stay aligned with grid
-          // row indexes.
+          // row from authList.Count up to the edited one is appended, so list positions stay
+          // aligned with grid row indexes; the blank row the grid adds below it is not.
           if( authList.Count <= e.RowIndex )
           {
-            for( int i = 0; i < dgvAuthPass.RowCount; i++ )
+            for( int i = 0; i <= e.RowIndex; i++ )
             {
               if( i >= authList.Count )
               {
@@ -306,7 +306,8 @@ namespace TalreTro
       {
         e.Graphics.DrawImage( flagsImageList.Images[e.Index], e.Bounds.Left, e.Bounds.Top );
         // The text starts 18 pixels to the right of the flag image.
-        e.Graphics.DrawString( languagesComboBox.Items[e.Index] as string, e.Font, new SolidBrush( e.ForeColor ), e.Bounds.Left + flagsImageList.ImageSize.Width + 18, e.Bounds.Top );
+        using( SolidBrush brush = new SolidBrush( e.ForeColor ) )
+          e.Graphics.DrawString( languagesComboBox.Items[e.Index] as string, e.Font, brush, e.Bounds.Left + flagsImageList.ImageSize.Width + 18, e.Bounds.Top );
       }
     }
 
@@ -700,9 +701,8 @@ namespace TalreTro
       {
         TextBox textBox = (TextBox)sender;
         int duration = 1500;
-        ToolTip toolTip = new ToolTip();
         // The tooltip disappears after 1500 ms.
-        toolTip.Show( _ResourceManager.GetString( "EncryptionKeyRestrictionsTooltipInfo" ), textBox, 20, 20, duration );
+        _toolTip.Show( _ResourceManager.GetString( "EncryptionKeyRestrictionsTooltipInfo", _cul ), textBox, 20, 20, duration );
         offConfigChange();
       }
       else

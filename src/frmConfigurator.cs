@@ -430,6 +430,10 @@ namespace TalreTro
         /// </summary>
         private bool _isChangingLang = false;
         /// <summary>
+        /// The one tooltip that the key and buffer name boxes show their input hints with.
+        /// </summary>
+        private ToolTip _toolTip = new ToolTip();
+        /// <summary>
         /// Designer container for components that need disposing when the form is disposed.
         /// </summary>
         private System.ComponentModel.IContainer components = null;

@@ -180,9 +180,8 @@ namespace TalreTro
                 e.Handled = true;
                 TextBox tb = (TextBox)sender;
                 int duration = 4000;
-                ToolTip tt = new ToolTip();
                 // The hint is shown next to the box for 4000 ms.
-                tt.Show(_ResourceManager.GetString("FileNameInvalidCharactersInfo", _cul), tb, 20, 20, duration);
+                _toolTip.Show(_ResourceManager.GetString("FileNameInvalidCharactersInfo", _cul), tb, 20, 20, duration);
             }
         }
 
@@ -675,7 +674,7 @@ namespace TalreTro
             else if (treeOutputs.SelectedNode.Level == 1 && treeOutputs.SelectedNode.Parent.Name == "NodeGroups")
             {
                 if (Common.Question(_ResourceManager.GetString("DeleteGroupWarning", _cul)
-                    .Replace("{0}", key), _ResourceManager.GetString("DeleteGroupWarningTitle"),
+                    .Replace("{0}", key), _ResourceManager.GetString("DeleteGroupWarningTitle", _cul),
                     _ResourceManager.GetString("YesString", _cul), _ResourceManager.GetString("NoString", _cul),
                     MessageBoxIcon.Question))
                 {

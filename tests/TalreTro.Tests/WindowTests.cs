@@ -1,6 +1,7 @@
 extern alias standin;
 using System;
 using System.Globalization;
+using System.IO;
 using Microsoft.Win32;
 using System.Reflection;
 using System.Resources;
@@ -159,6 +160,34 @@ namespace TalreTro.Tests
 				{
 					answers.Stop();
 					form.Close();
+				}
+			});
+		}
+
+		[Fact]
+		public void AnalyserStoredWithoutPortShowsAndTakesEdits()
+		{
+			string data = Path.GetTempFileName();
+			File.WriteAllText(data, File.ReadAllText(standin::OSMStandIn.Service.DefaultData).Replace("port=\"7000\"", "port=\"\""));
+			int port = new standin::OSMStandIn.Service("configurator", null, "Linux", data).Start(0);
+			Ui.Run(() =>
+			{
+				System.Windows.Forms.Timer answers = AnswerDialogs();
+				frmConfigurator form = new frmConfigurator(new[] { "127.0.0.1", port.ToString(), "configurator" });
+				form.Show();
+				try
+				{
+					TreeView outputs = Get<TreeView>(form, "treeOutputs");
+					Get<TabControl>(form, "tabControlProperties").SelectedIndex = 2;
+					outputs.SelectedNode = Child(outputs.Nodes[0].Nodes[0], "configurator");
+					Get<TextBox>(form, "txtALTCPUDPAddress").Text = "127.0.0.3";
+					Assert.Equal("127.0.0.3", ((TalreTro.Analyser)Get<TalreTro>(form, "_cfg").getAnalysersHashTable()["configurator"]).address);
+				}
+				finally
+				{
+					answers.Stop();
+					form.Close();
+					File.Delete(data);
 				}
 			});
 		}
