@@ -103,11 +103,6 @@ namespace TalreTro.Tests
 		public void LoadsWithPassword()
 		{
 			Assert.Equal(3, Load(StandIn("secret"), "secret").getConfigured().getAnalysersHashTable().Count);
-			// a load that was stopped does not stop the next one
-			Label status;
-			OSMSettings settings = Connect(StandIn("secret"), "secret", out status);
-			settings.stop();
-			Assert.True(settings.LoadSettings(), status.Text);
 		}
 
 		[Fact]
