@@ -359,9 +359,7 @@ namespace TalreTro
 
 						// An empty or non-numeric serial number shows as 0, clamped like a value
 						// outside the control's Minimum/Maximum.
-						int virtualDevice;
-						Int32.TryParse(conn.virtualDevice, out virtualDevice);
-						setNumericUpDownValue(numericUpDownVirtualDB, virtualDevice);
+						setNumericUpDownValue(numericUpDownVirtualDB, conn.virtualDevice);
 
 						// The same values go into both the configured and the running copies, so
 						// the check does not show up as a pending change when switching views.

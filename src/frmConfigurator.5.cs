@@ -76,9 +76,7 @@ namespace TalreTro
                             
                             txtALTCPUDPAddress.Text = al.address;
                             // A stored port that is null, empty or not numeric shows as 0, clamped.
-                            int port;
-                            int.TryParse(al.port, out port);
-                            setNumericUpDownValue(nudALTCPUDPPort, port);
+                            setNumericUpDownValue(nudALTCPUDPPort, al.port);
                             checkListen.Checked = al.listen;
 
                             if (al.isEncryptionKeySet)
@@ -214,9 +212,7 @@ namespace TalreTro
                                         cmbALDBFormat.SelectedIndex = -1;
 
                                     txtALDBAddress.Text = al.address;
-                                    int port;
-                                    int.TryParse(al.port, out port);
-                                    setNumericUpDownValue(nudALDBPort, port);
+                                    setNumericUpDownValue(nudALDBPort, al.port);
                                     // checkListen is shared by the TCP/UDP and DB panels. Its
                                     // handler always writes to the analyser named in the TCP/UDP
                                     // name box.

@@ -86,6 +86,14 @@ namespace TalreTro
       Process.Start( linkVALNOTEC.Text );
     }
 
+    private void setNumericUpDownValue( NumericUpDown nud, string val )
+    {
+      // Stored text that is null, empty or not a number counts as 0.
+      int number;
+      Int32.TryParse( val, out number );
+      setNumericUpDownValue( nud, number );
+    }
+
     /// <summary>
     /// The value is clamped into the control's range rather than rejected, and the text turns red
     /// to show it was clamped. For example, 70000 on a control with Maximum 65535 shows 65535 in
