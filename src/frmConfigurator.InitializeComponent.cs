@@ -2160,8 +2160,8 @@ namespace TalreTro {
       this.treeOutputs.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode9,
             treeNode10});
-      this.InitializeComponentPart2();
-      this.InitializeComponentPart3();
+      this.InitializeOutputsTab();
+      this.InitializeGroupPanelAndLastTabs();
       this.label11.Location = new System.Drawing.Point(3, 59);
       this.label11.Name = "label11";
       this.label11.Size = new System.Drawing.Size(83, 20);

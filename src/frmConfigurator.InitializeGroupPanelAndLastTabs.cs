@@ -3,10 +3,10 @@ namespace TalreTro
     partial class frmConfigurator
     {
         /// <summary>
-        /// Group name and buffer name share one KeyPress handler; limit inputs start disabled and
-        /// hidden.
+        /// The rest of the group panel, then the Audit, Linux and About tabs. Group name and buffer
+        /// name share one KeyPress handler; limit inputs start disabled and hidden.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeGroupPanelAndLastTabs()
         {
             this.chkGroupVD.Size = new System.Drawing.Size(75, 17);
             this.chkGroupVD.TabIndex = 10;
