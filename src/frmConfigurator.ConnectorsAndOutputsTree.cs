@@ -17,15 +17,15 @@ namespace TalreTro
 		/// </summary>
 		private void extractGSMComParameters(TalreTro.Connector c)
 		{
-			string[] array = this.txtGSMPortParams.Text.Split(new string[]
+			string[] parameters = this.txtGSMPortParams.Text.Split(new string[]
 			{
 				"-"
 			}, StringSplitOptions.None);
-			c.baudRate = array[0];
-			c.characterSize = array[1];
-			c.parity = array[2];
-			c.stopBits = array[3];
-			c.flowControl = array[4];
+			c.baudRate = parameters[0];
+			c.characterSize = parameters[1];
+			c.parity = parameters[2];
+			c.stopBits = parameters[3];
+			c.flowControl = parameters[4];
 		}
 		
 		private void btnInputsRemove_Click(object sender, EventArgs e)
@@ -40,19 +40,14 @@ namespace TalreTro
 		
 		private void ActionRemoveInput()
 		{
-			string text = this.treeInputs.SelectedNode.Text;
-			if (Common.Question(this._ResourceManager.GetString("DeleteInputWarning", this._cul).Replace("{0}", text), this._ResourceManager.GetString("DeleteInputWarningTitle", this._cul), this._ResourceManager.GetString("YesString", this._cul), this._ResourceManager.GetString("NoString", this._cul), MessageBoxIcon.Question))
+			string name = this.treeInputs.SelectedNode.Text;
+			if (Common.Question(this._ResourceManager.GetString("DeleteInputWarning", this._cul).Replace("{0}", name), this._ResourceManager.GetString("DeleteInputWarningTitle", this._cul), this._ResourceManager.GetString("YesString", this._cul), this._ResourceManager.GetString("NoString", this._cul), MessageBoxIcon.Question))
 			{
-				this._cfg.removeConnector(text);
+				this._cfg.removeConnector(name);
 				this.refreshInputsList(this._cfg);
 				this.bringToFrontInputs(this.pnlInputsNone);
-				ToolStripMenuItem addItem = this.mnuItemInputsAdd;
-				bool flag;
-				this.btnInputsAdd.Enabled = (flag = true);
-				addItem.Visible = flag;
-				ToolStripMenuItem removeItem = this.mnuItemInputsRemove;
-				this.btnInputsRemove.Enabled = (flag = false);
-				removeItem.Visible = flag;
+				this.mnuItemInputsAdd.Visible = this.btnInputsAdd.Enabled = true;
+				this.mnuItemInputsRemove.Visible = this.btnInputsRemove.Enabled = false;
 				this.onConfigChange();
 			}
 		}
@@ -62,44 +57,44 @@ namespace TalreTro
 			if (!this._bInputsNodeChanging)
 			{
 				TextBox textBox = (TextBox)sender;
-				string text = textBox.Text;
-				string text2 = (string)textBox.Tag;
+				string newName = textBox.Text;
+				string oldName = (string)textBox.Tag;
 				// Tag holds the name the connector is stored under in the hashtable. A null Tag
 				// means no connector is bound to this box, so nothing is renamed.
-				if (!(text == text2) && text2 != null)
+				if (newName != oldName && oldName != null)
 				{
 					// Non-ASCII characters are stripped before the name is used as a key. The
 					// stripped value is the one stored, shown and compared.
-					text = Common.TextFormatAsciiOnly(text);
+					newName = Common.TextFormatAsciiOnly(newName);
 					Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
 					// Setting Text below raises TextChanged again. The flag makes that nested call
 					// return at once, so the rename is not handled twice.
 					this._bInputsNodeChanging = true;
-					if (connectorsHashTable.ContainsKey(text))
+					if (connectorsHashTable.ContainsKey(newName))
 					{
 						// The new name would collide with another connector's key, so the box goes
 						// back to the previous name and nothing changes.
-						textBox.Text = text2;
+						textBox.Text = oldName;
 					}
 					else
 					{
-						if (connectorsHashTable.ContainsKey(text2))
+						if (connectorsHashTable.ContainsKey(oldName))
 						{
-							TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text2];
-							connector.newName = text;
-							connector.node.Text = text;
-							textBox.Tag = text;
-							textBox.Text = text;
+							TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[oldName];
+							connector.newName = newName;
+							connector.node.Text = newName;
+							textBox.Tag = newName;
+							textBox.Text = newName;
 							// The key is re-added under the new name, because the hashtable is
 							// keyed by name and lookups from the other handlers use the name box
 							// text.
-							connectorsHashTable.Remove(text2);
-							connectorsHashTable.Add(text, connector);
+							connectorsHashTable.Remove(oldName);
+							connectorsHashTable.Add(newName, connector);
 							this.onConfigChange();
 						}
 						else
 						{
-							MessageBox.Show("Key " + text2 + " not found!", "Internal error");
+							MessageBox.Show("Key " + oldName + " not found!", "Internal error");
 						}
 					}
 					this._bInputsNodeChanging = false;
@@ -374,42 +369,42 @@ namespace TalreTro
 			// The type combo is enabled only while the serial number box has text and a value of 0
 			// or more. This is evaluated on both KeyPress and KeyUp so typing is reflected at
 			// once.
-			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1m);
+			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudSMSCVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
 		{
-			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1m);
+			this.cmbSMSCVirtualDeviceType.Enabled = (this.nudSMSCVirtualDeviceSN.Text != "" && this.nudSMSCVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudUDPVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1m);
+			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudUDPVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
 		{
-			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1m);
+			this.cmbUDPVirtualDeviceType.Enabled = (this.nudUDPVirtualDeviceSN.Text != "" && this.nudUDPVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudTCPIPVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1m);
+			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudTCPIPVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
 		{
-			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1m);
+			this.cmbTCPIPVirtualDeviceType.Enabled = (this.nudTCPIPVirtualDeviceSN.Text != "" && this.nudTCPIPVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudGSMVirtualDeviceSN_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1m);
+			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1);
 		}
 		
 		private void nudGSMVirtualDeviceSN_KeyUp(object sender, KeyEventArgs e)
 		{
-			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1m);
+			this.cmbGSMVirtualDeviceType.Enabled = (this.nudGSMVirtualDeviceSN.Text != "" && this.nudGSMVirtualDeviceSN.Value > -1);
 		}
 		
 		private void setVirtualDeviceSN(int value, string key, ComboBox cmb)
@@ -435,16 +430,16 @@ namespace TalreTro
 			if (!this._bInputsNodeChanging)
 			{
 				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
-				string text = this.txtGSMName.Text;
-				if (connectorsHashTable.ContainsKey(text))
+				string key = this.txtGSMName.Text;
+				if (connectorsHashTable.ContainsKey(key))
 				{
-					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
 					connector.port = this.cmbGSMPort.Text;
 					this.onConfigChange();
 				}
 				else
 				{
-					MessageBox.Show("Key " + text + " not found!", "Internal error");
+					MessageBox.Show("Key " + key + " not found!", "Internal error");
 				}
 			}
 		}
@@ -454,16 +449,16 @@ namespace TalreTro
 			if (!this._bInputsNodeChanging)
 			{
 				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
-				string text = this.txtGSMName.Text;
-				if (connectorsHashTable.ContainsKey(text))
+				string key = this.txtGSMName.Text;
+				if (connectorsHashTable.ContainsKey(key))
 				{
-					TalreTro.Connector c = (TalreTro.Connector)connectorsHashTable[text];
+					TalreTro.Connector c = (TalreTro.Connector)connectorsHashTable[key];
 					this.extractGSMComParameters(c);
 					this.onConfigChange();
 				}
 				else
 				{
-					MessageBox.Show("Key " + text + " not found!", "Internal error");
+					MessageBox.Show("Key " + key + " not found!", "Internal error");
 				}
 			}
 		}
@@ -473,21 +468,21 @@ namespace TalreTro
 			if (!this._bInputsNodeChanging)
 			{
 				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
-				string text = this.txtGSMName.Text;
+				string key = this.txtGSMName.Text;
 				// The flag is raised before the Text is rewritten. The rewrite re-enters this
 				// handler, and without the flag the handler would recurse.
 				this._bInputsNodeChanging = true;
 				// Only digits are kept, and the cleaned text is what gets stored as the PIN.
 				this.txtGSMPin.Text = Common.TextFormatDigits(this.txtGSMPin.Text);
-				if (connectorsHashTable.ContainsKey(text))
+				if (connectorsHashTable.ContainsKey(key))
 				{
-					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
 					connector.pin = this.txtGSMPin.Text;
 					this.onConfigChange();
 				}
 				else
 				{
-					MessageBox.Show("Key " + text + " not found!", "Internal error");
+					MessageBox.Show("Key " + key + " not found!", "Internal error");
 				}
 				this._bInputsNodeChanging = false;
 			}
@@ -498,20 +493,20 @@ namespace TalreTro
 			if (!this._bInputsNodeChanging)
 			{
 				Hashtable connectorsHashTable = this._cfg.getConnectorsHashTable();
-				string text = this.txtGSMName.Text;
+				string key = this.txtGSMName.Text;
 				this._bInputsNodeChanging = true;
 				// The prefix is normalised through TextFormatPhone before it is stored. The same
 				// flag guards against re-entry here as well.
 				this.txtGSMPrefix.Text = Common.TextFormatPhone(this.txtGSMPrefix.Text);
-				if (connectorsHashTable.ContainsKey(text))
+				if (connectorsHashTable.ContainsKey(key))
 				{
-					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[text];
+					TalreTro.Connector connector = (TalreTro.Connector)connectorsHashTable[key];
 					connector.prefix = this.txtGSMPrefix.Text;
 					this.onConfigChange();
 				}
 				else
 				{
-					MessageBox.Show("Key " + text + " not found!", "Internal error");
+					MessageBox.Show("Key " + key + " not found!", "Internal error");
 				}
 				this._bInputsNodeChanging = false;
 			}
@@ -597,15 +592,13 @@ namespace TalreTro
 				group.node = this.treeOutputs.Nodes[1].Nodes.Add(group.newName);
 				// Mandatory analysers are added before the optional ones, so within each group
 				// they are listed first.
-				foreach (object current in group.getAnalysersMandatoryTable().Values)
+				foreach (string analyserName in group.getAnalysersMandatoryTable().Values)
 				{
-					string text = (string)current;
-					group.node.Nodes.Add(text).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
+					group.node.Nodes.Add(analyserName).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
 				}
-				foreach (object current2 in group.getAnalysersTable().Values)
+				foreach (string analyserName in group.getAnalysersTable().Values)
 				{
-					string text2 = (string)current2;
-					group.node.Nodes.Add(text2).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
+					group.node.Nodes.Add(analyserName).NodeFont = new Font(this.treeOutputs.Font, FontStyle.Regular);
 				}
 				group.restoreNodeFont();
 			}
@@ -636,19 +629,19 @@ namespace TalreTro
 			if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false))
 			{
 				Point point = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
-				TreeNode nodeAt = ((TreeView)sender).GetNodeAt(point);
-				TreeNode treeNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
-				if (nodeAt != null && nodeAt.TreeView == treeNode.TreeView && nodeAt.Level == 1 && nodeAt.Parent.Name == "NodeGroups")
+				TreeNode targetNode = ((TreeView)sender).GetNodeAt(point);
+				TreeNode draggedNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+				if (targetNode != null && targetNode.TreeView == draggedNode.TreeView && targetNode.Level == 1 && targetNode.Parent.Name == "NodeGroups")
 				{
-					bool flag = false;
-					foreach (TreeNode treeNode2 in nodeAt.Nodes)
+					bool alreadyInGroup = false;
+					foreach (TreeNode child in targetNode.Nodes)
 					{
-						if (treeNode2.Text == treeNode.Text)
+						if (child.Text == draggedNode.Text)
 						{
-							flag = true;
+							alreadyInGroup = true;
 						}
 					}
-					if (!flag)
+					if (!alreadyInGroup)
 					{
 						e.Effect = DragDropEffects.Link;
 					}
@@ -668,43 +661,43 @@ namespace TalreTro
 			if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false))
 			{
 				Point point = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
-				TreeNode nodeAt = ((TreeView)sender).GetNodeAt(point);
-				TreeNode treeNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+				TreeNode targetNode = ((TreeView)sender).GetNodeAt(point);
+				TreeNode draggedNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
 				// The same checks as in DragOver are repeated here because the drop position can
 				// differ from the last DragOver.
-				if (nodeAt != null && nodeAt.TreeView == treeNode.TreeView && nodeAt.Level == 1 && nodeAt.Parent.Name == "NodeGroups")
+				if (targetNode != null && targetNode.TreeView == draggedNode.TreeView && targetNode.Level == 1 && targetNode.Parent.Name == "NodeGroups")
 				{
-					bool flag = false;
-					foreach (TreeNode treeNode2 in nodeAt.Nodes)
+					bool alreadyInGroup = false;
+					foreach (TreeNode child in targetNode.Nodes)
 					{
-						if (treeNode2.Text == treeNode.Text)
+						if (child.Text == draggedNode.Text)
 						{
-							flag = true;
+							alreadyInGroup = true;
 						}
 					}
-					if (flag)
+					if (alreadyInGroup)
 					{
 						MessageBox.Show(this._ResourceManager.GetString("BindAnalyserSecondTimeWarning", this._cul), this._ResourceManager.GetString("BindAnalyserSecondTimeWarningTitle", this._cul));
 					}
 					else
 					{
-						string text = nodeAt.Text;
-						string text2 = treeNode.Text;
-						if (this._cfg.getGroupsHashTable().ContainsKey(text))
+						string groupName = targetNode.Text;
+						string analyserName = draggedNode.Text;
+						if (this._cfg.getGroupsHashTable().ContainsKey(groupName))
 						{
-							TalreTro.Group group = (TalreTro.Group)this._cfg.getGroupsHashTable()[text];
+							TalreTro.Group group = (TalreTro.Group)this._cfg.getGroupsHashTable()[groupName];
 							// The analyser is added to the group model and to the tree together,
 							// so they stay in step without a full refresh. The group menu is then
 							// rebuilt for the dragged analyser.
-							group.addAnalyser(text2);
-							nodeAt.Nodes.Add(treeNode.Text);
-							nodeAt.Expand();
-							this.prepareGroupsMenu(text2, this.mnuItemOutputsAddToGroup);
+							group.addAnalyser(analyserName);
+							targetNode.Nodes.Add(draggedNode.Text);
+							targetNode.Expand();
+							this.prepareGroupsMenu(analyserName, this.mnuItemOutputsAddToGroup);
 							this.onConfigChange();
 						}
 						else
 						{
-							MessageBox.Show("Key " + text + " not found!", "Internal error");
+							MessageBox.Show("Key " + groupName + " not found!", "Internal error");
 						}
 					}
 				}
