@@ -804,17 +804,15 @@ namespace TalreTro
                     {
                         int i = 0;
 
-                        foreach (object item in grp.getAnalysersMandatoryTable().Values)
+                        foreach (string analyserName in grp.getAnalysersMandatoryTable().Values)
                         {
-                            string obj = (string)item;
                             i++;
-                            tmp += " analyserRef" + i + "=\"" + MyXMLElement.transcode(obj) + "\" analyserRefMandatory" + i + "=\"true\"";
+                            tmp += " analyserRef" + i + "=\"" + MyXMLElement.transcode(analyserName) + "\" analyserRefMandatory" + i + "=\"true\"";
                         }
 
-                        foreach (object item in grp.getAnalysersTable().Values)
+                        foreach (string analyserName in grp.getAnalysersTable().Values)
                         {
-                            string obj = (string)item;
-                            tmp += " analyserRef" + ++i + "=\"" + MyXMLElement.transcode(obj) + "\"";
+                            tmp += " analyserRef" + ++i + "=\"" + MyXMLElement.transcode(analyserName) + "\"";
                         }
                         tmp += " analysersCount=\"" + i + "\"";
                     }
