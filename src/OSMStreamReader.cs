@@ -53,8 +53,7 @@ namespace TalreTro
 
         public override Int32 Read(Char[] buffer, Int32 index, Int32 count)
         {
-            Int32 retval = _ReadInternal(buffer, index, count);
-            return retval;
+            return _ReadInternal(buffer, index, count);
         }
 
         private Int32 _ReadInternal(Char[] buffer, Int32 index, Int32 count)
