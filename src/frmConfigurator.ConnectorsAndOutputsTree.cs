@@ -44,6 +44,8 @@ namespace TalreTro
 			if (Common.Question(this._ResourceManager.GetString("DeleteInputWarning", this._cul).Replace("{0}", name), this._ResourceManager.GetString("DeleteInputWarningTitle", this._cul), this._ResourceManager.GetString("YesString", this._cul), this._ResourceManager.GetString("NoString", this._cul), MessageBoxIcon.Question))
 			{
 				this._cfg.removeConnector(name);
+				// The kind node stays through the rebuild, so Add makes a connector of that kind.
+				this.treeInputs.SelectedNode = this.treeInputs.SelectedNode.Parent;
 				this.refreshInputsList(this._cfg);
 				this.bringToFrontInputs(this.pnlInputsNone);
 				this.mnuItemInputsAdd.Visible = this.btnInputsAdd.Enabled = true;

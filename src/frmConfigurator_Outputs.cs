@@ -659,8 +659,9 @@ namespace TalreTro
                     MessageBoxIcon.Question))
                 {
                     _cfg.removeAnalyser(key);
-                    // The tree is rebuilt from the configuration, so the removed node and the
-                    // selection are gone; the panel is reset to match.
+                    // The tree is rebuilt from the configuration, so the removed node is gone and
+                    // its kind node, which stays, is selected for Add; the panel is reset to match.
+                    treeOutputs.SelectedNode = treeOutputs.SelectedNode.Parent;
                     refreshOutputsList(_cfg);
                     bringToFrontOutputs(pnlOutputsNone);
 
@@ -679,6 +680,7 @@ namespace TalreTro
                     MessageBoxIcon.Question))
                 {
                     _cfg.removeGroup(key);
+                    treeOutputs.SelectedNode = treeOutputs.SelectedNode.Parent;
                     refreshOutputsList(_cfg);
                     bringToFrontOutputs(pnlOutputsNone);
 
@@ -705,6 +707,8 @@ namespace TalreTro
                         // because the node does not show which list holds it.
                         group.removeAnalyser(key);
                         group.removeAnalyserMandatory(key);
+                        // The groups are rebuilt too, so Groups is the selection that stays.
+                        treeOutputs.SelectedNode = treeOutputs.SelectedNode.Parent.Parent;
                         refreshOutputsList(_cfg);
                         bringToFrontOutputs(pnlOutputsNone);
 

@@ -64,6 +64,12 @@ namespace TalreTro.Tests
 						Assert.Same(panel, panel.Parent.Controls[0]);
 						Assert.True(panel.Enabled);
 					}
+					// The last connector in the tree is removed; Add then makes one of its kind.
+					System.Windows.Forms.Timer answers = AnswerDialogs(DialogResult.Yes);
+					Get<Button>(form, "btnInputsRemove").PerformClick();
+					answers.Stop();
+					Get<Button>(form, "btnInputsAdd").PerformClick();
+					Assert.Single(inputs.Nodes[0].Nodes[3].Nodes);
 
 					TalreTro cfg = Get<TalreTro>(form, "_cfg");
 					Get<TextBox>(form, "txtBackupNetshareIP").Text = "127.0.0.2";
@@ -84,9 +90,9 @@ namespace TalreTro.Tests
 			throw new Exception(text + " not under " + parent.Text);
 		}
 
-		// Answers the program's modal dialogs as a user would: Connect in the connect dialog, No to
-		// the restart question.
-		static System.Windows.Forms.Timer AnswerDialogs()
+		// Answers the program's modal dialogs as a user would: Connect in the connect dialog, and
+		// the given answer (No unless told) to a question such as the restart one.
+		static System.Windows.Forms.Timer AnswerDialogs(DialogResult answer = DialogResult.No)
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -99,7 +105,7 @@ namespace TalreTro.Tests
 						if (connect.Enabled && !"clicked".Equals(open.Tag)) { open.Tag = "clicked"; connect.PerformClick(); }
 					}
 					else if (open.CancelButton is Button && ((Button)open.CancelButton).DialogResult == DialogResult.No)
-						((Button)open.CancelButton).PerformClick();
+						((Button)(answer == DialogResult.Yes ? open.AcceptButton : open.CancelButton)).PerformClick();
 				}
 			};
 			timer.Start();
